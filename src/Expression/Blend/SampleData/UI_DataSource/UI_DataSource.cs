@@ -51,6 +51,10 @@ namespace Expression.Blend.SampleData.UI_DataSource
 		}
 	}
 
+	public class ItemCollection : System.Collections.ObjectModel.ObservableCollection<Item>
+	{
+	}
+
 	public class Item : INotifyPropertyChanged
 	{
 		#region INotifyPropertyChanged Members
