@@ -69,9 +69,9 @@ namespace AppPark_1 {
                 }
                 else
                 {
-                    // Only an exact culture name of zh-CHT gets the Chinese text; any other UI
-                    // language gets English.
-                    if (defaultCulture.Name == "zh-CHT")
+                    // Only the exact culture names zh-TW and zh-CHT get the Chinese text; any
+                    // other UI language gets English.
+                    if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                     {
                         MessageBox.Show("請安裝 Windows Live 程式集. 您可以從微軟網站下載 http://explore.live.com/windows-live-essentials?os=other");
                     }
@@ -100,7 +100,7 @@ namespace AppPark_1 {
             }
             else
             {
-            if (defaultCulture.Name == "zh-CHT")
+            if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
 {
     MessageBox.Show("檔案不存在");
 }
@@ -132,7 +132,7 @@ else
                 }
                 else
                 {
-                    if (defaultCulture.Name == "zh-CHT")
+                    if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                     {
                         MessageBox.Show("請安裝 Windows Live 程式集. 您可以從微軟網站下載 http://explore.live.com/windows-live-essentials?os=other");
                     }
@@ -178,7 +178,7 @@ else
                         }
                         else
                         {
-                        if (defaultCulture.Name == "zh-CHT")
+                        if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
 {
     MessageBox.Show("檔案不存在");
 }

@@ -71,9 +71,9 @@ namespace AppPark_1 {
             }
             else
             {
-            // Only an exact culture name of zh-CHT gets the Chinese text; every other UI language
-            // gets English.
-            if (defaultCulture.Name == "zh-CHT")
+            // Only the exact culture names zh-TW and zh-CHT get the Chinese text; every other
+            // UI language gets English.
+            if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
 {
     MessageBox.Show("檔案不存在");
 }

@@ -75,9 +75,9 @@ namespace AppPark_1
             }
             else
             {
-                // Exact, case-sensitive match on the culture name. Every other name gets the
-                // English text.
-                if (defaultCulture.Name == "zh-CHT")
+                // Exact, case-sensitive match on the culture names zh-TW and zh-CHT. Every other
+                // name gets the English text.
+                if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                 {
                     MessageBox.Show("請安裝微軟 Office");
                 }
@@ -124,7 +124,7 @@ namespace AppPark_1
             }
             else
             {
-                if (defaultCulture.Name == "zh-CHT")
+                if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                 {
                     MessageBox.Show("請安裝微軟 Office");
                 }
@@ -155,7 +155,7 @@ namespace AppPark_1
             }
             else
             {
-                if (defaultCulture.Name == "zh-CHT")
+                if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                 {
                     MessageBox.Show("請安裝 Adobe Reader 9");
                 }
@@ -181,7 +181,7 @@ namespace AppPark_1
             }
             else
             {
-                if (defaultCulture.Name == "zh-CHT")
+                if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                 {
                     MessageBox.Show("檔案不存在");
                 }
@@ -204,7 +204,7 @@ namespace AppPark_1
             }
             else
             {
-                if (defaultCulture.Name == "zh-CHT")
+                if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                 {
                     MessageBox.Show("檔案不存在");
                 }
@@ -227,7 +227,7 @@ namespace AppPark_1
             }
             else
             {
-                if (defaultCulture.Name == "zh-CHT")
+                if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                 {
                     MessageBox.Show("檔案不存在");
                 }
@@ -251,7 +251,7 @@ namespace AppPark_1
             }
             else
             {
-                if (defaultCulture.Name == "zh-CHT")
+                if (defaultCulture.Name == "zh-TW" || defaultCulture.Name == "zh-CHT")
                 {
                     MessageBox.Show("檔案不存在");
                 }
