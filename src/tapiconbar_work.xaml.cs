@@ -10,7 +10,7 @@ using System.IO;
 
 namespace AppPark_1
 {
-    public partial class UserControl1 : UserControl
+    public partial class TapIconBar_work : UserControl
     {
         /// <summary>
         /// Each button handler launches a Start menu shortcut, shows a localized notice if the
@@ -40,7 +40,7 @@ namespace AppPark_1
         /// CultureInfo does not know throws here, and the control is not created.
         /// </summary>
         CultureInfo defaultCulture = new CultureInfo(ret_GetUserDefaultUILanguage);
-        public UserControl1()
+        public TapIconBar_work()
         {
             InitializeComponent();
         }
