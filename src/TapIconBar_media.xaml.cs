@@ -84,11 +84,10 @@ namespace AppPark_1 {
             // Runs on every path, including after a missing-program message. MessageBox.Show
             // blocks, so the minimize happens only once the message is dismissed.
             IntPtr ParkWindow = FindWindow(null, "AppPark");
-            IntPtr WINDOWS_SHOWDE = ParkWindow;
             // 6 is SW_MINIMIZE for ShowWindow.
             const int WINDOWS_SW_MINIMIZE = 6;
             //Set WINDOWS MINIMIZE
-            ShowWindow(WINDOWS_SHOWDE, WINDOWS_SW_MINIMIZE);
+            ShowWindow(ParkWindow, WINDOWS_SW_MINIMIZE);
         }
 
         private void Button_MediaPlayer_Click(object sender, RoutedEventArgs e)
@@ -110,10 +109,9 @@ else
 }
             }
             IntPtr ParkWindow = FindWindow(null, "AppPark");
-            IntPtr WINDOWS_SHOWDE = ParkWindow;
             const int WINDOWS_SW_MINIMIZE = 6;
             //Set WINDOWS MINIMIZE
-            ShowWindow(WINDOWS_SHOWDE, WINDOWS_SW_MINIMIZE);
+            ShowWindow(ParkWindow, WINDOWS_SW_MINIMIZE);
         }
 
         private void Button_PhotoGallery_Click(object sender, RoutedEventArgs e)
@@ -143,10 +141,9 @@ else
                 }
             }
             IntPtr ParkWindow = FindWindow(null, "AppPark");
-            IntPtr WINDOWS_SHOWDE = ParkWindow;
             const int WINDOWS_SW_MINIMIZE = 6;
             //Set WINDOWS MINIMIZE
-            ShowWindow(WINDOWS_SHOWDE, WINDOWS_SW_MINIMIZE);
+            ShowWindow(ParkWindow, WINDOWS_SW_MINIMIZE);
         }
 
         private void Button_THX_Click(object sender, RoutedEventArgs e)
@@ -191,10 +188,9 @@ else
                 }
             }
             IntPtr ParkWindow = FindWindow(null, "AppPark");
-            IntPtr WINDOWS_SHOWDE = ParkWindow;
             const int WINDOWS_SW_MINIMIZE = 6;
             //Set WINDOWS MINIMIZE
-            ShowWindow(WINDOWS_SHOWDE, WINDOWS_SW_MINIMIZE);
+            ShowWindow(ParkWindow, WINDOWS_SW_MINIMIZE);
         }
     }
 }

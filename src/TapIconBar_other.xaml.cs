@@ -56,11 +56,10 @@ namespace AppPark_1 {
             // A null class name matches on title alone, and the title must be exactly "AppPark".
             // Otherwise the handle is IntPtr.Zero.
             IntPtr ParkWindow = FindWindow(null, "AppPark");
-            IntPtr WINDOWS_SHOWDE = ParkWindow;
             // 6 is SW_MINIMIZE for ShowWindow.
             const int WINDOWS_SW_MINIMIZE = 6;
             //Set WINDOWS MINIMIZE
-            ShowWindow(WINDOWS_SHOWDE, WINDOWS_SW_MINIMIZE);
+            ShowWindow(ParkWindow, WINDOWS_SW_MINIMIZE);
         }
 
         private void Button_Calculation_Click(object sender, RoutedEventArgs e)
@@ -85,10 +84,9 @@ else
             // Runs whether or not the shortcut existed. MessageBox.Show is modal, so the minimize
             // waits until the message is closed.
             IntPtr ParkWindow = FindWindow(null, "AppPark");
-            IntPtr WINDOWS_SHOWDE = ParkWindow;
             const int WINDOWS_SW_MINIMIZE = 6;
             //Set WINDOWS MINIMIZE
-            ShowWindow(WINDOWS_SHOWDE, WINDOWS_SW_MINIMIZE);
+            ShowWindow(ParkWindow, WINDOWS_SW_MINIMIZE);
         }
     }
 }

@@ -87,11 +87,10 @@ namespace AppPark_1
                 }
             }
             
-            IntPtr ip = new IntPtr();
             // Matches any top-level window whose title is exactly "AppPark", whatever its class.
             // If there is none, the handle is IntPtr.Zero, so the ShowWindow call below fails and
             // its result is ignored.
-            ip = FindWindow(null, "AppPark");
+            IntPtr ip = FindWindow(null, "AppPark");
             // 6 is SW_MINIMIZE. This runs on every path, and only after any MessageBox has been
             // closed, because MessageBox.Show blocks until then.
             ShowWindow(ip, 6);
@@ -136,8 +135,7 @@ namespace AppPark_1
             
 
 
-            IntPtr ip = new IntPtr();
-            ip = FindWindow(null, "AppPark");
+            IntPtr ip = FindWindow(null, "AppPark");
             ShowWindow(ip, 6);
         }
 
@@ -149,8 +147,7 @@ namespace AppPark_1
             {
                 Process.Start("C:\\ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\Adobe Reader 9.lnk");
 
-                IntPtr ip = new IntPtr();
-                ip = FindWindow(null, "AppPark");
+                IntPtr ip = FindWindow(null, "AppPark");
                 ShowWindow(ip, 6);
             }
             else
@@ -166,8 +163,7 @@ namespace AppPark_1
             }
             
 
-            IntPtr ip2 = new IntPtr();
-            ip2 = FindWindow(null, "AppPark");
+            IntPtr ip2 = FindWindow(null, "AppPark");
             ShowWindow(ip2, 6);
         }
 
@@ -191,8 +187,7 @@ namespace AppPark_1
                 }
             }
             
-            IntPtr ip = new IntPtr();
-            ip = FindWindow(null, "AppPark");
+            IntPtr ip = FindWindow(null, "AppPark");
             ShowWindow(ip, 6);
         }
 
@@ -214,8 +209,7 @@ namespace AppPark_1
                 }
             }
             
-            IntPtr ip = new IntPtr();
-            ip = FindWindow(null, "AppPark");
+            IntPtr ip = FindWindow(null, "AppPark");
             ShowWindow(ip, 6);
         }
 
@@ -237,8 +231,7 @@ namespace AppPark_1
                 }
             }
             
-            IntPtr ip = new IntPtr();
-            ip = FindWindow(null, "AppPark");
+            IntPtr ip = FindWindow(null, "AppPark");
             ShowWindow(ip, 6);
         }
 
@@ -261,8 +254,7 @@ namespace AppPark_1
                 }
             }
             
-            IntPtr ip = new IntPtr();
-            ip = FindWindow(null, "AppPark");
+            IntPtr ip = FindWindow(null, "AppPark");
             ShowWindow(ip, 6);
         }
     }
