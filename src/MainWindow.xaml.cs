@@ -31,8 +31,8 @@ namespace AppPark_1
         {
             // The lookup matches any top-level window titled "AppPark", the title set in the XAML;
             // it runs before InitializeComponent, so this instance's own window cannot match yet.
-            IntPtr MyPtr = FindWindow(null, "AppPark");
-            if (MyPtr == IntPtr.Zero)
+            IntPtr ParkWindow = FindWindow(null, "AppPark");
+            if (ParkWindow == IntPtr.Zero)
             {
                 // Required before accessing WPF Designer generated objects
                 InitializeComponent();
@@ -50,7 +50,7 @@ namespace AppPark_1
             else
             {
                 // 3 is SW_SHOWMAXIMIZED, which brings the running copy forward maximized.
-                MainWindow.ShowWindow(MyPtr, 3);
+                MainWindow.ShowWindow(ParkWindow, 3);
                 Close();
             }
         }
